@@ -8,7 +8,6 @@
  * state is kept between calls.
  */
 using Common.ImageQuality.Properties;
-using Common.Log;
 using System;
 
 namespace Common.ImageQuality.CommonData

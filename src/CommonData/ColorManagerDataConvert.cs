@@ -4,6 +4,7 @@
  * pairs. Fractional values travel as two bytes holding the hundreds and units of the value times
  * 10000, not as true high and low bytes.
  */
+using Common.ImageQuality.Enum;
 using System;
 using System.Linq;
 using System.Text;
@@ -86,7 +87,7 @@ namespace Common.ImageQuality.CommonData
 
         }
 
-        public static ColorGamut ConvertGamutExtendToColorGamut(Nova.DMLayer.Object.ColorGamutExtend colorGamutExtend)
+        public static ColorGamut ConvertGamutExtendToColorGamut(LEDColorGamut colorGamutExtend)
         {
             if (colorGamutExtend == null)
             {
@@ -105,15 +106,15 @@ namespace Common.ImageQuality.CommonData
                 // Any type other than Red, Green or Blue becomes the white point, and a repeated
                 // type overwrites the earlier entry. A type absent from the list leaves that point
                 // as a new ColorGamut holds it.
-                if (item.ColLedType == Nova.DMLayer.Object.LedType.Red)
+                if (item.ColLedType == LEDColorType.Red)
                 {
                     mColorGamut.RedPoint = new OneColorPoint() { X=item.LedCx, Y=item.LedCy ,Lum=item.LedLum};
                 }
-                else if (item.ColLedType == Nova.DMLayer.Object.LedType.Green)
+                else if (item.ColLedType == LEDColorType.Green)
                 {
                     mColorGamut.GreenPoint = new OneColorPoint() { X = item.LedCx, Y = item.LedCy, Lum = item.LedLum };
                 }
-                else if (item.ColLedType == Nova.DMLayer.Object.LedType.Blue)
+                else if (item.ColLedType == LEDColorType.Blue)
                 {
                     mColorGamut.BluePoint = new OneColorPoint() { X = item.LedCx, Y = item.LedCy, Lum = item.LedLum };
                 }

@@ -7,7 +7,6 @@
  * routine expects.
  */
 using Common.ImageQuality.Properties;
-using Common.Log;
 using System.Runtime.InteropServices;
 
 namespace Common.ImageQuality.CommonData

@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
-using Common.Public;
 
 namespace Common.ImageQuality.CommonData
 {

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Common.Public;
 
 namespace Common.ImageQuality.Enum
 {
