@@ -167,7 +167,7 @@ void ICCGamutCoverge(double *dutCoveragePercent, double *targetPercent, ColorGam
 void ICCMatrixCoef(short *coef, double *maxError, ColorGamutPARM target, ColorGamutPARM dut,
                    OnePointLxy targetLxy, OnePointLxy dutLxy)
 {
-    double mt[3][3], md[3][3], mdi[3][3], c[3][3], q[3][3];
+    double mt[3][3], md[3][3], mdi[3][3], q[3][3];
     static const double drive[4][3] = { { 1, 0, 0 }, { 0, 1, 0 }, { 0, 0, 1 }, { 1, 1, 1 } };
     *maxError = 1;
     for (int i = 0; i < 9; i++)
@@ -177,8 +177,7 @@ void ICCMatrixCoef(short *coef, double *maxError, ColorGamutPARM target, ColorGa
     for (int i = 0; i < 3; i++)
         for (int j = 0; j < 3; j++)
         {
-            c[i][j] = mdi[i][0] * mt[0][j] + mdi[i][1] * mt[1][j] + mdi[i][2] * mt[2][j];
-            double r = round(c[i][j] * 32768);
+            double r = round((mdi[i][0] * mt[0][j] + mdi[i][1] * mt[1][j] + mdi[i][2] * mt[2][j]) * 32768);
             coef[i * 3 + j] = (short)(r > 32767 ? 32767 : r < -32768 ? -32768 : r);
             q[i][j] = coef[i * 3 + j] / 32768.0;
         }
@@ -225,20 +224,20 @@ double GetRGBLumFromTemperature(double colorTempture, double redX, double redY, 
                                 double blueX, double blueY, double whiteLum, double *redLum, double *greenLum, double *blueLum)
 {
     ColorGamutPARM g = { redX, redY, greenX, greenY, blueX, blueY };
-    double p[3][3], pi[3][3], w[3], s[3], mix[3];
-    double x, y;
-    locus(colorTempture, &x, &y);
-    primaries(g, p);
-    if (!invert(p, pi))
+    static const double full[3] = { 1, 1, 1 };
+    OnePointLxy white = { 1, 0, 0 };
+    double m[3][3], w[3], mix[3];
+    locus(colorTempture, &white.x, &white.y);
+    if (!rgb_to_xyz(g, white, m))
     {
         *redLum = *greenLum = *blueLum = 0;
         return 1;
     }
-    xyz(1, x, y, w);
-    apply(pi, w, s);
-    *redLum = s[0];
-    *greenLum = s[1];
-    *blueLum = s[2];
-    apply(p, s, mix);
+    /* The primaries' columns have Y = 1, so M's Y row holds each one's share of the white at 1. */
+    *redLum = m[1][0];
+    *greenLum = m[1][1];
+    *blueLum = m[1][2];
+    xyz(1, white.x, white.y, w);
+    apply(m, full, mix);
     return xy_distance(mix, w);
 }
