@@ -34,6 +34,10 @@ public class RecordTests
         image.LEDBrightInfo.AfterCorrectBrightness = 700;
         image.ColorGamutInfo.LEDColorGamnut.WhitePoint.Lum = double.NegativeInfinity;
         Assert.False(ImageQualityValueHelper.ImageLuminanceIllegal(image));
+
+        image.LEDBrightInfo.PeakBrightness = double.PositiveInfinity;
+        image.ColorGamutInfo = null;
+        Assert.False(ImageQualityValueHelper.ImageLuminanceIllegal(image));
     }
 
     [Fact]
@@ -48,7 +52,14 @@ public class RecordTests
         var infoCopy = new LEDColorGamutInfo();
         Assert.True(info.CopyTo(infoCopy));
         Assert.Equal(JsonConvert.SerializeObject(info), JsonConvert.SerializeObject(infoCopy));
-        Assert.Equal("BT.709", info.Clone().TargetColorGamnut.Name);
+        LEDColorGamutInfo infoClone = info.Clone();
+        Assert.Equal("BT.709", infoClone.TargetColorGamnut.Name);
+        infoClone.TargetColorGamnut.Name = "BT.2020";
+        infoClone.LEDColorGamnut.RedPoint.Lum = 1;
+        info.LEDColorGamnut.Clone().WhitePoint.X = 0;
+        Assert.Equal("BT.709", info.TargetColorGamnut.Name);
+        Assert.Equal(0.2126 * 800, info.LEDColorGamnut.RedPoint.Lum);
+        Assert.Equal(0.3127, info.LEDColorGamnut.WhitePoint.X);
     }
 
     [Fact]
@@ -78,6 +89,11 @@ public class RecordTests
     {
         var mg = new LowGrayMGInfo { EvenPWMLUT = new byte[] { 1 }, OddPWMLUT = new byte[] { 2 }, PWMLUT = new byte[] { 3 }, PAMLUT_R = new byte[] { 4 }, PAMLUT_G = new byte[] { 5 }, PAMLUT_B = new byte[] { 6 }, PAMLUT = new byte[] { 7 } };
         Assert.Equal(JsonConvert.SerializeObject(mg), JsonConvert.SerializeObject(mg.Clone()));
+        var mgCopy = new LowGrayMGInfo();
+        Assert.True(mg.CopyTo(mgCopy));
+        mgCopy.PAMLUT[0] = 0;
+        mg.Clone().EvenPWMLUT[0] = 0;
+        Assert.Equal((1, 7), (mg.EvenPWMLUT[0], mg.PAMLUT[0]));
 
         var gamut = new LEDColorGamut { ColorGamutName = "SRGB", ColorItemList = new List<ColorItem> { new ColorItem { ColLedType = LEDColorType.Green, LedLum = 5, LedCx = 0.3, LedCy = 0.6 } } };
         var copy = new LEDColorGamut();

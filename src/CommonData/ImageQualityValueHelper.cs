@@ -22,7 +22,7 @@ namespace Common.ImageQuality.CommonData
                 }
 
                 if (image.ColorGamutInfo == null || image.ColorGamutInfo.LEDColorGamnut == null)
-                    return true;
+                    return illegal;
                 if (double.IsInfinity(image.ColorGamutInfo.LEDColorGamnut.RedPoint.Lum) || double.IsInfinity(image.ColorGamutInfo.LEDColorGamnut.GreenPoint.Lum) ||
                     double.IsInfinity(image.ColorGamutInfo.LEDColorGamnut.BluePoint.Lum) || double.IsInfinity(image.ColorGamutInfo.LEDColorGamnut.WhitePoint.Lum))
                 {

@@ -41,10 +41,11 @@ namespace Common.ImageQuality.CommonData
             }
 
             LEDColorGamutInfo target = obj as LEDColorGamutInfo;
-            target.LEDColorGamnut = this.LEDColorGamnut;
-            target.TargetColorGamnut = this.TargetColorGamnut;
+            target.LEDColorGamnut = this.LEDColorGamnut?.Clone();
+            target.TargetColorGamnut = this.TargetColorGamnut?.Clone();
             target.Time = this.Time;
             target.Version = this.Version;
+            target.IsOpen = this.IsOpen;
 
             return true;
         }
@@ -100,10 +101,10 @@ namespace Common.ImageQuality.CommonData
                 return false;
             }
 
-            obj.RedPoint = this.RedPoint;
-            obj.GreenPoint = this.GreenPoint;
-            obj.BluePoint = this.BluePoint;
-            obj.WhitePoint = this.WhitePoint;
+            obj.RedPoint = this.RedPoint?.Clone();
+            obj.GreenPoint = this.GreenPoint?.Clone();
+            obj.BluePoint = this.BluePoint?.Clone();
+            obj.WhitePoint = this.WhitePoint?.Clone();
             obj.Name = this.Name;
 
             return true;

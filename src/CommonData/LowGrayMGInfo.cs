@@ -27,13 +27,13 @@ namespace Common.ImageQuality.CommonData
             }
 
             LowGrayMGInfo target = obj as LowGrayMGInfo;
-            target.EvenPWMLUT = EvenPWMLUT;
-            target.OddPWMLUT = OddPWMLUT;
-            target.PWMLUT = PWMLUT;
-            target.PAMLUT_R = PAMLUT_R;
-            target.PAMLUT_G = PAMLUT_G;
-            target.PAMLUT_B = PAMLUT_B;
-            target.PAMLUT = PAMLUT;
+            target.EvenPWMLUT = (byte[])EvenPWMLUT?.Clone();
+            target.OddPWMLUT = (byte[])OddPWMLUT?.Clone();
+            target.PWMLUT = (byte[])PWMLUT?.Clone();
+            target.PAMLUT_R = (byte[])PAMLUT_R?.Clone();
+            target.PAMLUT_G = (byte[])PAMLUT_G?.Clone();
+            target.PAMLUT_B = (byte[])PAMLUT_B?.Clone();
+            target.PAMLUT = (byte[])PAMLUT?.Clone();
             return true;
         }
 
