@@ -33,14 +33,13 @@ namespace Common.ImageQuality.CommonData
         [JsonProperty(PropertyName = "TargetColorGamnut")]
         public ColorGamut TargetColorGamnut { get; set; } = new ColorGamut();
 
-        public bool CopyTo(LEDColorGamutInfo obj)
+        public bool CopyTo(LEDColorGamutInfo target)
         {
-            if (obj == null)
+            if (target == null)
             {
                 return false;
             }
 
-            LEDColorGamutInfo target = obj as LEDColorGamutInfo;
             target.LEDColorGamnut = this.LEDColorGamnut?.Clone();
             target.TargetColorGamnut = this.TargetColorGamnut?.Clone();
             target.Time = this.Time;

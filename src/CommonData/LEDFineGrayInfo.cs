@@ -43,14 +43,13 @@ namespace Common.ImageQuality.CommonData
         public double[] Blue_Lum_Target { get; set; } = new double[1021];
 
 
-        public bool CopyTo(LEDFineGrayInfo obj)
+        public bool CopyTo(LEDFineGrayInfo target)
         {
-            if (obj == null)
+            if (target == null)
             {
                 return false;
             }
            
-            LEDFineGrayInfo target = obj as LEDFineGrayInfo;
             if (RGrayCoeffs != null && RGrayCoeffs.Length > 0)
             {
                 target.RGrayCoeffs = new byte[RGrayCoeffs.Length];

@@ -19,14 +19,13 @@ namespace Common.ImageQuality.CommonData
         public byte[] PAMLUT { get; set; }
 
 
-        public bool CopyTo(LowGrayMGInfo obj)
+        public bool CopyTo(LowGrayMGInfo target)
         {
-            if (obj == null)
+            if (target == null)
             {
                 return false;
             }
 
-            LowGrayMGInfo target = obj as LowGrayMGInfo;
             target.EvenPWMLUT = (byte[])EvenPWMLUT?.Clone();
             target.OddPWMLUT = (byte[])OddPWMLUT?.Clone();
             target.PWMLUT = (byte[])PWMLUT?.Clone();
