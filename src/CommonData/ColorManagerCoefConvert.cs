@@ -53,12 +53,12 @@ namespace Common.ImageQuality.CommonData
             double maxerror = 0;
             unsafe
             {
-                fixed (short* InputPointer = &Coef[0, 0])
+                fixed (short* coefPointer = &Coef[0, 0])
                 {
                     // Target parameters come before the DUT ones here, the reverse of the order
                     // used for gamut coverage. maxerror is a stack local, so its address needs no
                     // pinning.
-                    ColorManagerDLL.ICCMatrixCoef(InputPointer, &maxerror, Color_RGB_Target, Color_RGB_DUT, TargetLxy, DUTLxy);
+                    ColorManagerDLL.ICCMatrixCoef(coefPointer, &maxerror, Color_RGB_Target, Color_RGB_DUT, TargetLxy, DUTLxy);
                 }
             }
 

@@ -22,18 +22,18 @@ namespace Common.ImageQuality.CommonData
             // null array throws. The first byte of each coefficient fills positions 0 to 8 and the
             // second fills 9 to 17; on a little-endian machine, -2 gives 0xFE at i and 0xFF at
             // i+9.
-            byte[] retStrs = new byte[18];
+            byte[] retBytes = new byte[18];
             if (OriginalCode.Length == 9)
             {
                 byte[] data = null;
                 for (int i = 0; i < OriginalCode.Length; i++)
                 {
                     data = ConvertCoef(OriginalCode[i]);
-                    retStrs[i] = data[0];
-                    retStrs[i + 9] = data[1];
+                    retBytes[i] = data[0];
+                    retBytes[i + 9] = data[1];
                 }
             }
-            return retStrs;
+            return retBytes;
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace Common.ImageQuality.CommonData
         /// <returns>返回3*d精度的byte字节</returns>
         public static byte[] CovertDoubleToBtye(double d)
         {
-            byte[] retBtyes = new byte[2];
+            byte[] retBytes = new byte[2];
 
             // For example, 0.1234 becomes 1234, giving high 12 and low 34, and CovertToDouble
             // restores 0.1234. The high part fits a byte only up to 2.5599; beyond that the cast
@@ -63,9 +63,9 @@ namespace Common.ImageQuality.CommonData
 
             byte high = (byte)(valueInt / 100);
             byte low = (byte)(valueInt % 100);
-            retBtyes[0] = low;
-            retBtyes[1] = high;
-            return retBtyes;
+            retBytes[0] = low;
+            retBytes[1] = high;
+            return retBytes;
         }
 
         /// <summary>

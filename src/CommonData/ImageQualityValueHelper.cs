@@ -9,7 +9,7 @@ namespace Common.ImageQuality.CommonData
         /// <returns></returns>
         public static bool ImageLuminanceIllegal(ImageEngineCollectInfo image)
         {
-            bool illegal = true; //true:合法
+            bool legal = true; //true:合法
             if (image != null)
             {
                 if (image.LEDBrightInfo == null)
@@ -18,18 +18,18 @@ namespace Common.ImageQuality.CommonData
                 if (double.IsInfinity(image.LEDBrightInfo.MaxBrightness) || double.IsInfinity(image.LEDBrightInfo.PeakBrightness) ||
                     double.IsInfinity(image.LEDBrightInfo.AfterCorrectBrightness) || double.IsInfinity(image.LEDBrightInfo.BeforeCorrectBrightness))
                 {
-                    illegal = false;
+                    legal = false;
                 }
 
                 if (image.ColorGamutInfo == null || image.ColorGamutInfo.LEDColorGamnut == null)
-                    return illegal;
+                    return legal;
                 if (double.IsInfinity(image.ColorGamutInfo.LEDColorGamnut.RedPoint.Lum) || double.IsInfinity(image.ColorGamutInfo.LEDColorGamnut.GreenPoint.Lum) ||
                     double.IsInfinity(image.ColorGamutInfo.LEDColorGamnut.BluePoint.Lum) || double.IsInfinity(image.ColorGamutInfo.LEDColorGamnut.WhitePoint.Lum))
                 {
-                    illegal = false;
+                    legal = false;
                 }
             }
-            return illegal;
+            return legal;
         }
     }
 }

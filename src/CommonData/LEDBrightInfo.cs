@@ -65,11 +65,11 @@ namespace Common.ImageQuality.CommonData
 
         public LEDBrightInfo Clone()
         {
-            LEDBrightInfo mes = new LEDBrightInfo();
-            if (this.CopyTo(mes) == false)
+            LEDBrightInfo newobj = new LEDBrightInfo();
+            if (this.CopyTo(newobj) == false)
                 return null;
 
-            return mes;
+            return newobj;
         }
     }
 }
